@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace XDBGrids
+{
+  public partial class TXDBGrid
+  {
+    public TXDBGrid(Component AOwner) : base(AOwner)
+    {
+    }
+  }
+}
