@@ -21,7 +21,7 @@ Console.WriteLine(File.ReadAllText(args[0]));
 
 for (int I = 0; I < Grid.Columns.Count; I++)
 {
-  Grid.Columns[0].MoveTo(Grid.Columns.Count - 1);
+  Grid.Columns[Grid.Columns.Count - 1].MoveTo(I);
   Grid.Columns[I].WidthBase = 10;
   Grid.Columns[I].Visible = true;
 }

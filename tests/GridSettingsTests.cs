@@ -50,7 +50,7 @@ namespace XDBGrids.Tests
 
       for (int I = 0; I < Grid.Columns.Count; I++)
       {
-        Grid.Columns[0].MoveTo(Grid.Columns.Count - 1);
+        Grid.Columns[Grid.Columns.Count - 1].MoveTo(I);
         TXColumn Column = Grid.Columns[I];
         Column.WidthBase = 10;
         Column.Visible = true;
@@ -108,6 +108,17 @@ namespace XDBGrids.Tests
       Grid.Settings.Layout = Other;
       Assert.Equal("OrderNo:64:True:False:True Date:64:True:False:True", Describe(Grid));
       Assert.Equal("Date;OrderNo 2", Grid.OrderFields + " " + Grid.LinesCount);
+    }
+
+    [Fact]
+    public void ColumnsOfOneFieldKeepTheirOrder()
+    {
+      TXDBGrid Grid = NewGrid("OrdersGrid", "Amount", "Amount");
+      Grid.Columns[1].WidthBase = 80;
+      TStringList Layout = new TStringList();
+      Layout.Assign(Grid.Settings.Layout);
+      Grid.Settings.Layout = Layout;
+      Assert.Equal("64 80", Grid.Columns[0].WidthBase + " " + Grid.Columns[1].WidthBase);
     }
 
     [Fact]
