@@ -75,16 +75,13 @@ namespace XDBGrids {
 		void SetLayout(TStrings Value) {
 			TXColumn FColumn;
 			int I;
-			TXCustomDBGrid FGridtmp = Grid;
 			if (Value != null) FLayout.Assign(Value);
-			TStrings FLayouttmp = FLayout;
-			if (SysUtils.StrToIntDef(FLayouttmp.get_Values("Columns"),0) == FGridtmp.Columns.Count) 
+			if (SysUtils.StrToIntDef(FLayout.get_Values("Columns"),0) == Grid.Columns.Count) 
 			{
-				int stop_ = FGridtmp.Columns.Count - 1;
-				for ( I = 0; I <= stop_; I++) 
+				for ( I = 0; I < Grid.Columns.Count; I++) 
 				{
-					string FValue = FLayouttmp.get_Values("Column" + SysUtils.IntToStr(I + 1));
-					FColumn = FGridtmp.FindColumn(Unit.ScanStr(ref FValue,""),I);
+					string FValue = FLayout.get_Values("Column" + SysUtils.IntToStr(I + 1));
+					FColumn = Grid.FindColumn(Unit.ScanStr(ref FValue,""),I);
 					if (FColumn != null) {
 						FColumn.MoveTo(I);
 						FColumn.WidthBase = Unit.ScanInt(ref FValue,FColumn.WidthBase,"");
@@ -94,9 +91,9 @@ namespace XDBGrids {
 					}
 				} 
 			}
-			if (((int)Options & (int)TXSettingsOptions.soOrderFields) != 0 && FLayouttmp.IndexOfName("OrderFields") >= 0) FGridtmp.OrderFields = FLayouttmp.get_Values("OrderFields");
-			if (((int)Options & (int)TXSettingsOptions.soLinesCount) != 0) FGridtmp.LinesCount = SysUtils.StrToIntDef(FLayouttmp.get_Values("LinesCount"),FGridtmp.LinesCount);
-			if (((int)Options & (int)TXSettingsOptions.soStretchMode) != 0) FGridtmp.StretchMode = SysUtils.StrToIntDef(FLayouttmp.get_Values("StretchMode"),(FGridtmp.StretchMode ? 1 : 0)) == 1;
+			if ((Options & TXSettingsOptions.soOrderFields) != 0 && FLayout.IndexOfName("OrderFields") >= 0) Grid.OrderFields = FLayout.get_Values("OrderFields");
+			if ((Options & TXSettingsOptions.soLinesCount) != 0) Grid.LinesCount = SysUtils.StrToIntDef(FLayout.get_Values("LinesCount"),Grid.LinesCount);
+			if ((Options & TXSettingsOptions.soStretchMode) != 0) Grid.StretchMode = SysUtils.StrToIntDef(FLayout.get_Values("StretchMode"),(Grid.StretchMode ? 1 : 0)) == 1;
 			DoLayout(FLayout,true);
 		}
 		
@@ -168,24 +165,21 @@ namespace XDBGrids {
 			string FFormat;
 			FFormat = Unit.DefaultDelimiter;
 			FFormat = "Column%d=%s" + FFormat + "%d" + FFormat + "%d" + FFormat + "%d" + FFormat + "%d";
-			TXCustomDBGrid FGridtmp = Grid;
-			TStrings FLayouttmp = this.FLayout;
-			FLayouttmp.Clear();
-			if (((int)Options & (int)TXSettingsOptions.soUserSettings) != 0) 
+			FLayout.Clear();
+			if ((Options & TXSettingsOptions.soUserSettings) != 0) 
 			{
-				FLayouttmp.Add(SysUtils.Format("AutoLoadLayout=%d",new object[]{((int)Options & (int)TXSettingsOptions.soLoadLayout) != 0 ? 1 : 0}));
-				FLayouttmp.Add(SysUtils.Format("AutoSaveLayout=%d",new object[]{((int)Options & (int)TXSettingsOptions.soSaveLayout) != 0 ? 1 : 0}));
+				FLayout.Add(SysUtils.Format("AutoLoadLayout=%d",new object[]{(Options & TXSettingsOptions.soLoadLayout) != 0 ? 1 : 0}));
+				FLayout.Add(SysUtils.Format("AutoSaveLayout=%d",new object[]{(Options & TXSettingsOptions.soSaveLayout) != 0 ? 1 : 0}));
 			}
-			FLayouttmp.Add(SysUtils.Format("Columns=%d",new object[]{FGridtmp.Columns.Count}));
-			int stop_ = FGridtmp.Columns.Count -  1;
-			for ( I = 0; I <= stop_; I++) 
+			FLayout.Add(SysUtils.Format("Columns=%d",new object[]{Grid.Columns.Count}));
+			for ( I = 0; I < Grid.Columns.Count; I++) 
 			{
-				FColumn = FGridtmp.Columns[I];
-				FLayouttmp.Add(SysUtils.Format(FFormat, new object[]{I + 1, FColumn.FieldName, FColumn.WidthBase, (FColumn.Visible ? 1 : 0), (FColumn.Expanded ? 1 : 0), (FColumn.Report.Visible ? 1 : 0)}));
+				FColumn = Grid.Columns[I];
+				FLayout.Add(SysUtils.Format(FFormat, new object[]{I + 1, FColumn.FieldName, FColumn.WidthBase, (FColumn.Visible ? 1 : 0), (FColumn.Expanded ? 1 : 0), (FColumn.Report.Visible ? 1 : 0)}));
 			} 
-			if (((int)Options & (int)TXSettingsOptions.soOrderFields) != 0) FLayouttmp.Add(SysUtils.Format("OrderFields=%s",new object[]{FGridtmp.OrderFields}));
-			if (((int)Options & (int)TXSettingsOptions.soLinesCount) != 0) FLayouttmp.Add(SysUtils.Format("LinesCount=%d",new object[]{FGridtmp.LinesCount}));
-			if (((int)Options & (int)TXSettingsOptions.soStretchMode) != 0) FLayouttmp.Add(SysUtils.Format("StretchMode=%d",new object[]{(FGridtmp.StretchMode ? 1 : 0)}));
+			if ((Options & TXSettingsOptions.soOrderFields) != 0) FLayout.Add(SysUtils.Format("OrderFields=%s",new object[]{Grid.OrderFields}));
+			if ((Options & TXSettingsOptions.soLinesCount) != 0) FLayout.Add(SysUtils.Format("LinesCount=%d",new object[]{Grid.LinesCount}));
+			if ((Options & TXSettingsOptions.soStretchMode) != 0) FLayout.Add(SysUtils.Format("StretchMode=%d",new object[]{(Grid.StretchMode ? 1 : 0)}));
 			DoLayout(FLayout,false);
 			return FLayout;
 		}
@@ -203,15 +197,12 @@ namespace XDBGrids {
 
 		public void SaveLayout(TCustomIniFile IniFile = null) {
 			int I;
-			TStrings FLayout;
 			bool FCreate;
 			FCreate = CreateIniFile(ref IniFile);
 			try {
 				GetLayout();
 				if (IniFile.SectionExists(Section)) IniFile.EraseSection(Section);
-				FLayout = this.FLayout;
-				int stop_ = FLayout.Count - 1;
-				for ( I = 0; I <= stop_; I++) 
+				for ( I = 0; I < FLayout.Count; I++) 
 				IniFile.WriteString(Section,FLayout.get_Names(I),FLayout.get_ValueFromIndex(I));
 			}
 			finally {
@@ -236,15 +227,15 @@ namespace XDBGrids {
 		}
 		
 		protected internal virtual void AutoSaveLayout () {
-			if (((int)Options & (int)TXSettingsOptions.soSaveLayout) != 0) SaveLayout(null);
+			if ((Options & TXSettingsOptions.soSaveLayout) != 0) SaveLayout(null);
 		}
 		 
 		public virtual void Dispose() {
-			if (!Disposed_) {
+			if (!FDisposed) {
 				object FLayoutObj = FLayout;
 				SysUtils.FreeAndNil(ref FLayoutObj);
 				FLayout = FLayoutObj as TStrings;
-				Disposed_ = true;
+				FDisposed = true;
 			}
 		}
 		internal TXCustomDBGrid FGrid;
@@ -255,6 +246,6 @@ namespace XDBGrids {
 		internal string FFileName;
 		internal bool FActive;
 		internal string FFormName;
-		private bool Disposed_;
+		private bool FDisposed;
 	}
 }
