@@ -86,7 +86,7 @@ namespace XDBGrids.Tests
       Grid.LinesCount = 2;
       Grid.StretchMode = true;
       string Calls = "";
-      Grid.set_OnLayout((Sender, Layout, Apply) => Calls += Layout.get_Values("Columns") + Apply + " ");
+      Grid.OnLayout = (Sender, Layout, Apply) => Calls += Layout.get_Values("Columns") + Apply + " ";
 
       TStringList Layout = new TStringList();
       Layout.Assign(Grid.Settings.Layout);

@@ -66,14 +66,10 @@ namespace XDBGrids
     /// <summary>
     /// Called with the layout text as it is read from the grid or applied to it.
     /// </summary>
-    public TXDBGridLayoutEvent get_OnLayout()
+    public TXDBGridLayoutEvent OnLayout
     {
-      return FOnLayout;
-    }
-
-    public void set_OnLayout(TXDBGridLayoutEvent Value)
-    {
-      FOnLayout = Value;
+      get { return FOnLayout; }
+      set { FOnLayout = value; }
     }
 
     public TXDBGridSettings Settings

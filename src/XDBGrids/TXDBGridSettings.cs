@@ -223,7 +223,7 @@ namespace XDBGrids {
 		}
 		
 		protected internal virtual void DoLayout (TStrings ALayout, bool Apply) {
-			if (Grid.get_OnLayout() != null) Grid.get_OnLayout().Invoke(Grid,ALayout,Apply);
+			if (Grid.OnLayout != null) Grid.OnLayout.Invoke(Grid,ALayout,Apply);
 		}
 		
 		protected internal virtual void AutoSaveLayout () {
