@@ -21,7 +21,7 @@ public partial class TXCustomDBGrid : Borland.Vcl.Grids.TCustomGrid
 
 //==============================================================================
 /// <summary>
-/// This class represens a data link between data-aware grids and datasets
+/// This class represents a data link between data-aware grids and datasets
 /// </summary>
 //==============================================================================
 public partial class TXGridDataLink : Borland.Vcl.Db.TDataLink
@@ -31,7 +31,7 @@ public partial class TXGridDataLink : Borland.Vcl.Db.TDataLink
 //==============================================================================
 /// <summary>
 /// Represents a list of marked (selected) cells.
-/// Each cell is defines by a bookmark and a field
+/// Each cell is defined by a bookmark and a field
 /// </summary>
 //==============================================================================
 public partial class TXBookmarkList : System.IDisposable
@@ -49,7 +49,7 @@ internal partial class TXBookmarkNotifyList : Borland.Vcl.Classes.TList
 
 //==============================================================================
 /// <summary>
-/// This class a list of entered values
+/// This class holds a list of entered values
 /// used in Inplace editor
 /// </summary>
 //==============================================================================
